@@ -1,5 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Web.Mvc;
+using elraVan.Models;
 using Mono.Data.Sqlite;
 using Xunit;
 
@@ -141,6 +145,19 @@ namespace elraVan.Tests
                 }
             }
             return command;
+        }
+    }
+
+    static class Views
+    {
+        public static List<NewsClass> List(ActionResult result, string key)
+        {
+            return (List<NewsClass>)((ViewResult)result).ViewData[key];
+        }
+
+        public static string[] Titles(ActionResult result, string key)
+        {
+            return List(result, key).Select(item => item.NewsTitle).ToArray();
         }
     }
 

@@ -207,11 +207,12 @@ namespace elraVan.Controllers
             List<News> News7 = newsRepository.FindUpcomingDetail().ToList();
             for (int i = 0; i < News7.Count(); i++)
             {
-                if (News7[i].NewsTitle.Length > 20)
+                string title = News7[i].NewsTitle;
+                if (title.Length > 20)
                 {
-                    News7[i].NewsTitle = News7[i].NewsTitle.Substring(0, 20) + "...";
+                    title = title.Substring(0, 20) + "...";
                 }
-                list.Add(new NewsClass { NewsTitle = News7[i].NewsTitle, NewsID = News7[i].NewsID, Created = News7[i].Created });
+                list.Add(new NewsClass { NewsTitle = title, NewsID = News7[i].NewsID, Created = News7[i].Created });
             }
             ViewData["list"] = list;
 

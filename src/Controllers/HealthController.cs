@@ -134,7 +134,7 @@ namespace elraVan.Controllers
 
             #region
             List<NewsClass> lgonTop = new List<NewsClass>();
-            List<News> gonTop = newsRepository.FindUpcomingGongwenTop().ToList();
+            List<News> gonTop = newsRepository.FindUpcomingZixunTop().ToList();
             for (int i = 0; i < gonTop.Count(); i++)
             {
                 lgonTop.Add(new NewsClass()
