@@ -50,7 +50,7 @@ namespace elraVan.Tests
             }
             News(6, "Xinzhi headline", 20, 0, true, true);
             News(6, "Xinzhi hidden", 30, 5000, false);
-            News(3, "A gongwen title that is long", 5, 0);
+            News(3, "A gongwen title that is long", 5, 100);
             News(3, "Gongwen headline", 6, 0, true, true);
             News(19, "A zixun title that is quite long", 5, 0);
             News(19, "Zixun headline", 6, 0, true, true);

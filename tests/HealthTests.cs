@@ -32,6 +32,7 @@ namespace elraVan.Tests
             Assert.Equal("Amoxicillin", Views.List(result, "yTop").Single().DrugName);
             Assert.Equal(new[] { "Yibao popular", "Falv popular" }, Views.Titles(result, "type").Take(2));
             Assert.DoesNotContain("Dongtai popular", Views.Titles(result, "type"));
+            Assert.Contains("A zixun title that is quite long", Views.Titles(result, "type"));
         }
 
         [Fact]
@@ -41,8 +42,7 @@ namespace elraVan.Tests
 
             Assert.Equal("care.jpg", ((ViewResult)result).ViewData["pics"]);
             Assert.Equal(new[] { "A xinli title tha……" }, Views.Titles(result, "gong"));
-            Assert.Equal("A yinshi article whose title runs long", Views.Titles(result, "type")[0]);
-            Assert.Equal(2, Views.List(result, "type").Count);
+            Assert.Equal(new[] { "A yinshi article whose title runs long", "A xinli title that is rather long" }, Views.Titles(result, "type"));
         }
 
         [Fact]
@@ -52,7 +52,7 @@ namespace elraVan.Tests
             Assert.Equal(3, page.Count);
 
             ActionResult result = new HealthCareController().HealthList(8, null);
-            Assert.Equal(database.LongTitleArticle, ((PagedList<News>)((ViewResult)result).ViewData.Model).Single().NewsID);
+            Assert.Equal("A yinshi article whose title runs long", ((PagedList<News>)((ViewResult)result).ViewData.Model).Single().NewsTitle);
             Assert.Equal(new[] { "A yinshi article who..." }, Views.Titles(result, "list"));
         }
 

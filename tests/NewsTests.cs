@@ -29,6 +29,7 @@ namespace elraVan.Tests
             Assert.Equal("Gongwen headline", Views.List(result, "gonTop").Single().NewsTitle);
             List<NewsClass> type = Views.List(result, "type");
             Assert.Contains(type, n => n.NewsTitle == "Dongtai popular" && n.Counts == 800);
+            Assert.Contains(type, n => n.NewsTitle == "A gongwen title that is long");
             Assert.DoesNotContain(type, n => n.NewsTitle == "Yibao popular" || n.NewsTitle == "Falv popular");
             Assert.Equal(type.Select(n => n.Counts).OrderByDescending(c => c), type.Select(n => n.Counts));
             Assert.Equal(14, Views.List(result, "list").Count);

@@ -89,14 +89,15 @@ namespace elraVan.Controllers
             List<News> News3 = newsRepository.FindUpcomingXinli().ToList();
             for (int i = 0; i < News3.Count(); i++)
             {
-                if (News3[i].NewsTitle.Length > 17)
+                string title = News3[i].NewsTitle;
+                if (title.Length > 17)
                 {
                     // Only this topic list shortens titles. Anything over 17 characters keeps its
                     // first 17 and gains "……", so a 25-character title is shown as 17 characters
                     // plus the ellipsis.
-                    News3[i].NewsTitle = News3[i].NewsTitle.Substring(0, 17) + "……";
+                    title = title.Substring(0, 17) + "……";
                 }
-                listGong.Add(new NewsClass { NewsID = News3[i].NewsID, NewsTitle = News3[i].NewsTitle, Created = News3[i].Created });
+                listGong.Add(new NewsClass { NewsID = News3[i].NewsID, NewsTitle = title, Created = News3[i].Created });
             }
             ViewData["gong"] = listGong;
 
@@ -188,11 +189,12 @@ namespace elraVan.Controllers
             for (int i = 0; i < News7.Count(); i++)
             {
                 // Titles over 20 characters keep their first 20 and gain "...".
-                if (News7[i].NewsTitle.Length > 20)
+                string title = News7[i].NewsTitle;
+                if (title.Length > 20)
                 {
-                    News7[i].NewsTitle = News7[i].NewsTitle.Substring(0, 20) + "...";
+                    title = title.Substring(0, 20) + "...";
                 }
-                list.Add(new NewsClass { NewsTitle = News7[i].NewsTitle, NewsID = News7[i].NewsID, Created = News7[i].Created });
+                list.Add(new NewsClass { NewsTitle = title, NewsID = News7[i].NewsID, Created = News7[i].Created });
             }
             ViewData["list"] = list;
             return View(Newss);

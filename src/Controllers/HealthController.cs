@@ -118,14 +118,15 @@ namespace elraVan.Controllers
             {
                 // Titles longer than 17 characters keep their first 17 and get "……" appended. A
                 // 20-character title becomes 19 characters. Only this list is shortened.
-                if (gong[i].NewsTitle.Length > 17)
+                string title = gong[i].NewsTitle;
+                if (title.Length > 17)
                 {
-                    gong[i].NewsTitle = gong[i].NewsTitle.Substring(0, 17) + "……";
+                    title = title.Substring(0, 17) + "……";
                 }
                 lgong.Add(new NewsClass()
                 {
                     NewsID = gong[i].NewsID,
-                    NewsTitle = gong[i].NewsTitle,
+                    NewsTitle = title,
                     Created = gong[i].Created
                 });
             }

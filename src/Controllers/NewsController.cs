@@ -89,14 +89,14 @@ namespace elraVan.Controllers
                 List<News> gongwen = newsRepository.FindUpcomingGongwen().ToList();
                 for (int i = 0; i < gongwen.Count(); i++)
                 {
-                    // A title of 20 characters becomes its first 17 plus "……". This changes the
-                    // loaded entity, but Index never calls Save, so only the view sees the
-                    // shortened title.
-                    if (gongwen[i].NewsTitle.Length > 17)
+                    // A title of 20 characters becomes its first 17 plus "……". The loaded entity
+                    // keeps its title, since the other lists may hold the same entity.
+                    string title = gongwen[i].NewsTitle;
+                    if (title.Length > 17)
                     {
-                        gongwen[i].NewsTitle = gongwen[i].NewsTitle.Substring(0,17) + "……";
+                        title = title.Substring(0,17) + "……";
                     }
-                    gong.Add(new NewsClass { NewsID = gongwen[i].NewsID, NewsTitle = gongwen[i].NewsTitle, Created = gongwen[i].Created });
+                    gong.Add(new NewsClass { NewsID = gongwen[i].NewsID, NewsTitle = title, Created = gongwen[i].Created });
                 }
                 ViewData["gong"] = gong;
                 List<NewsClass> gonTop = new List<NewsClass>();
