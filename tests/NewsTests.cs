@@ -30,7 +30,7 @@ namespace elraVan.Tests
             List<NewsClass> type = Views.List(result, "type");
             Assert.Contains(type, n => n.NewsTitle == "Dongtai popular" && n.Counts == 800);
             Assert.Contains(type, n => n.NewsTitle == "A gongwen title that is long");
-            Assert.DoesNotContain(type, n => n.NewsTitle == "Yibao popular" || n.NewsTitle == "Falv popular");
+            Assert.DoesNotContain(type, n => n.NewsTitle == "Yibao popular" || n.NewsTitle == "Falv popular" || n.NewsTitle == "Xinzhi hidden");
             Assert.Equal(type.Select(n => n.Counts).OrderByDescending(c => c), type.Select(n => n.Counts));
             Assert.Equal(14, Views.List(result, "list").Count);
         }
@@ -47,6 +47,7 @@ namespace elraVan.Tests
             Assert.Equal(2, page.TotalPageCount);
             Assert.Equal(10, ((PagedList<News>)((ViewResult)new NewsController().NewsList(6, null)).ViewData.Model).Count);
             Assert.Equal(11, Views.List(result, "list").Count);
+            Assert.DoesNotContain("Xinzhi hidden", Views.Titles(result, "list"));
         }
 
         [Fact]
@@ -68,6 +69,7 @@ namespace elraVan.Tests
             Assert.Equal(10, talks.Count);
             Assert.Equal("talk 12", talks[0].Content);
             Assert.All(talks, t => Assert.Equal(database.TalkedArticle, t.NewsID));
+            Assert.Equal("talk 12", new NewsRepository().GetTalks(talks[0].TalkID).Content);
         }
     }
 }

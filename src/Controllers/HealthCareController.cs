@@ -219,6 +219,10 @@ namespace elraVan.Controllers
             ViewData["list"] = list;
 
             News news = newsRepository.GetNews(id);
+            if (news == null)
+            {
+                return HttpNotFound();
+            }
             // The incremented count is saved before the view renders, so the displayed count
             // includes this visit.
             news.Counts = news.Counts + 1;

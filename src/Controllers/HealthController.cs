@@ -263,6 +263,10 @@ namespace elraVan.Controllers
             // Every request for the article adds one to its view count, reloads included. The
             // count is saved before the view renders.
             News news = newsRepository.GetNews(id);
+            if (news == null)
+            {
+                return HttpNotFound();
+            }
             news.Counts = news.Counts + 1;
             newsRepository.Save();
             #endregion

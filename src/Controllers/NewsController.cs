@@ -190,6 +190,10 @@ namespace elraVan.Controllers
             }
             ViewData["list"] = list;
                 News news = newsRepository.GetNews(id);
+                if (news == null)
+                {
+                    return HttpNotFound();
+                }
                 // The count goes up before rendering, so the page shows a total that includes this
                 // visit.
                 news.Counts = news.Counts + 1;

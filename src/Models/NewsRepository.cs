@@ -313,7 +313,7 @@ namespace elraVan.Models
         {
             // This is ranked by view count (Counts), not by date, and keeps at most 11 rows of the
             // given type.
-            return cxt.News.Where(ll => ll.NewsType == id).OrderByDescending(ll => ll.Counts).Take(11);
+            return cxt.News.Where(ll => ll.NewsType == id && ll.Pubstates == true).OrderByDescending(ll => ll.Counts).Take(11);
         }
         /// <summary>
         /// 价格行情查询
@@ -343,7 +343,7 @@ namespace elraVan.Models
             // This matches through the category's parent (Newstype1.ParentsID), so id names a
             // parent category and articles of all its child types are included. Ranked by view
             // count, at most 14 rows.
-            return cxt.News.Where(coun => coun.Newstype1.ParentsID == id).OrderByDescending(coun => coun.Counts).Take(14);
+            return cxt.News.Where(coun => coun.Newstype1.ParentsID == id && coun.Pubstates == true).OrderByDescending(coun => coun.Counts).Take(14);
         }
         //留言
         /// <summary>
@@ -384,7 +384,7 @@ namespace elraVan.Models
         /// <returns></returns>
         public Talks GetTalks(int id)
         {
-            return cxt.Talks.SingleOrDefault(t => t.NewsID == id);
+            return cxt.Talks.SingleOrDefault(t => t.TalkID == id);
         }
         /// <summary>
         /// 保存数据
