@@ -38,7 +38,7 @@ namespace elraVan.Tests
 
             Assert.Equal(new[] { "Amoxicillin", "Aspirin" }, drugs.GetDrugs("A").Select(d => d.DrugName));
             Assert.Equal(new[] { "Bisoprolol", "Amoxicillin", "Aspirin" }, drugs.FindUpcomingType().Select(d => d.DrugName));
-            Assert.Equal(4, drugs.FindAllNews().Count());
+            Assert.Equal(4, drugs.FindAllDrugs().Count());
         }
     }
 }

@@ -142,7 +142,7 @@ namespace elraVan.Controllers
             ViewData["qiTop"] = listQiTop;
 
             List<NewsClass> listJiu = new List<NewsClass>();
-            List<News> News6 = newsRepository.FindUpcomingWonm().ToList();
+            List<News> News6 = newsRepository.FindUpcomingWom().ToList();
             for (int i = 0; i < News6.Count(); i++)
             {
                 listJiu.Add(new NewsClass { NewsID = News6[i].NewsID, NewsTitle = News6[i].NewsTitle, Created = News6[i].Created });

@@ -69,7 +69,7 @@ namespace elraVan.Controllers
             List<NewsClass> listNewTop = new List<NewsClass>();
             // ToList runs the repository query once. Count() and indexing below then work on the
             // in-memory list instead of re-querying.
-            List<News> listNews = indexRepository.FIndUpcomingXinzhi().ToList();
+            List<News> listNews = indexRepository.FindUpcomingXinzhi().ToList();
             for (int i = 0; i < listNews.Count(); i++)
             {
                 listNewTop.Add(new NewsClass
@@ -97,7 +97,7 @@ namespace elraVan.Controllers
             ViewData["xiTop"] = listNewTops;
             //活动动态
             List<NewsClass> listDongtai = new List<NewsClass>();
-            List<News> listDongtais = indexRepository.FindupcomingDongtai().ToList();
+            List<News> listDongtais = indexRepository.FindUpcomingDongtai().ToList();
             for (int i = 0; i < listDongtais.Count(); i++)
             {
                 listDongtai.Add(new NewsClass
@@ -322,7 +322,7 @@ namespace elraVan.Controllers
             ViewData["man"] = listMan;
 
             List<NewsClass> listWom = new List<NewsClass>();
-            List<News> listWoms = indexRepository.FindUpcomingWonm().ToList();
+            List<News> listWoms = indexRepository.FindUpcomingWom().ToList();
             for (int i = 0; i < listWoms.Count(); i++)
             {
                 listWom.Add(new NewsClass

@@ -58,7 +58,7 @@ namespace elraVan.Controllers
                 // Each topic gets two lists under fixed ViewData keys the view reads: one with ID,
                 // title and date, and a "Top" one with title, intro and ID.
                 List<NewsClass> xin = new List<NewsClass>();
-                List<News> xinzhi = newsRepository.FIndUpcomingXinzhi().ToList();
+                List<News> xinzhi = newsRepository.FindUpcomingXinzhi().ToList();
                 for (int i = 0; i < xinzhi.Count(); i++)
                 {
                     xin.Add(new NewsClass { NewsID = xinzhi[i].NewsID, NewsTitle = xinzhi[i].NewsTitle, Created = xinzhi[i].Created });
@@ -72,7 +72,7 @@ namespace elraVan.Controllers
                 }
                 ViewData["xiTop"] = xiTop;
                 List<NewsClass> dong = new List<NewsClass>();
-                List<News> dongtai = newsRepository.FindupcomingDongtai().ToList();
+                List<News> dongtai = newsRepository.FindUpcomingDongtai().ToList();
                 for (int i = 0; i < dongtai.Count(); i++)
                 {
                     dong.Add(new NewsClass { NewsID = dongtai[i].NewsID, NewsTitle = dongtai[i].NewsTitle, Created = dongtai[i].Created });
@@ -142,10 +142,10 @@ namespace elraVan.Controllers
                 }
                 ViewData["jiu"] = jiu;
                 List<NewsClass> jiuTop = new List<NewsClass>();
-                List<News> jinfenTop = newsRepository.FindUpcomingJinfenTop().ToList();
-                for (int i = 0; i < jinfenTop.Count(); i++)
+                List<News> jiufenTop = newsRepository.FindUpcomingJiufenTop().ToList();
+                for (int i = 0; i < jiufenTop.Count(); i++)
                 {
-                    jiuTop.Add(new NewsClass { NewsTitle = jinfenTop[i].NewsTitle, NewsIntro = jinfenTop[i].Newsintro ,NewsID=jinfenTop[i].NewsID});
+                    jiuTop.Add(new NewsClass { NewsTitle = jiufenTop[i].NewsTitle, NewsIntro = jiufenTop[i].Newsintro ,NewsID=jiufenTop[i].NewsID});
                 }
                 ViewData["jiuTop"] = jiuTop;
                 List<News> twoindex = newsRepository.FindUpcomingTwoindex().ToList();

@@ -8,7 +8,7 @@ namespace elraVan.Models
         /// <summary>
         /// Returns every drug row, published or not.
         /// </summary>
-        public IQueryable<Drugs> FindAllNews()
+        public IQueryable<Drugs> FindAllDrugs()
         {
 
             return cxt.Drugs;

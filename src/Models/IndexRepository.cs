@@ -27,7 +27,7 @@ namespace elraVan.Models
         }
 
         //资讯类的最新10条
-        public IQueryable<News> FIndUpcomingXinzhi()
+        public IQueryable<News> FindUpcomingXinzhi()
         {
             // Every category has a pair of methods. The list takes published rows with Introbool
             // false, and the Top method takes the newest published row with Introbool true, so the
@@ -55,7 +55,7 @@ namespace elraVan.Models
         }
 
         //动态类最新10条
-        public IQueryable<News> FindupcomingDongtai()
+        public IQueryable<News> FindUpcomingDongtai()
         {
             var cpNews = from dong in cxt.News
                          where dong.NewsType == 2 && dong.Pubstates == true && dong.Introbool == false
@@ -139,7 +139,7 @@ namespace elraVan.Models
             return cpNews.Take(10);
         }
         //就医指南头部信息
-        public IQueryable<News> FindUpcomingJinfenTop()
+        public IQueryable<News> FindUpcomingJiufenTop()
         {
             var cpNews = from jiuTop in cxt.News
                          where jiuTop.NewsType == 16 && jiuTop.Pubstates == true && jiuTop.Introbool == true
@@ -313,7 +313,7 @@ namespace elraVan.Models
             return cpNews.Take(1);
         }
         //女性康复最新10条
-        public IQueryable<News> FindUpcomingWonm()
+        public IQueryable<News> FindUpcomingWom()
         {
             var cpNews = from wo in cxt.News
                          where wo.NewsType == 11 && wo.Pubstates == true && wo.Introbool == false

@@ -31,7 +31,7 @@ namespace elraVan.Models
         /// 最新要闻
         /// </summary>
         /// <returns></returns>
-        public IQueryable<News> FIndUpcomingXinzhi()
+        public IQueryable<News> FindUpcomingXinzhi()
         {
             // This pattern holds for every category pair below. The list method excludes featured
             // rows (Introbool true), and the matching Top method returns only the newest published
@@ -53,7 +53,7 @@ namespace elraVan.Models
         /// 药师动态
         /// </summary>
         /// <returns></returns>
-        public IQueryable<News> FindupcomingDongtai()
+        public IQueryable<News> FindUpcomingDongtai()
         {
             return cxt.News.Where(dong => dong.NewsType == 2 && dong.Pubstates == true && dong.Introbool == false).OrderByDescending(dong => dong.Created);
         }
@@ -125,7 +125,7 @@ namespace elraVan.Models
         /// 药品头条
         /// </summary>
         /// <returns></returns>
-        public IQueryable<News> FindUpcomingJinfenTop()
+        public IQueryable<News> FindUpcomingJiufenTop()
         {
             return cxt.News.Where(jiuTop => jiuTop.NewsType == 16 && jiuTop.Pubstates == true && jiuTop.Introbool == true).OrderByDescending(jiuTop => jiuTop.Created).Take(1);
         }
@@ -280,7 +280,7 @@ namespace elraVan.Models
         /// 女性心动
         /// </summary>
         /// <returns></returns>
-        public IQueryable<News> FindUpcomingWonm()
+        public IQueryable<News> FindUpcomingWom()
         {
             return cxt.News.Where(wo => wo.NewsType == 11 && wo.Pubstates == true && wo.Introbool == false).OrderByDescending(wo => wo.Created);
         }

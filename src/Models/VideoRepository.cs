@@ -10,20 +10,20 @@ namespace elraVan.Models
     /// </summary>
     public class VideoRepository
     {
-        fenrerenDataDataContext Video = new fenrerenDataDataContext();
+        fenrerenDataDataContext cxt = new fenrerenDataDataContext();
         public IQueryable<Videos> FindAllVideo()
         {
-            return Video.Videos;
+            return cxt.Videos;
 
         }
         public IQueryable<VideoType> FindUpcomingVideoType()
         {
-            return from tt in Video.VideoType
+            return from tt in cxt.VideoType
                    select tt;
         }
         public IQueryable<Videos> GetVideo(int id )
         {
-            return from vv in Video.Videos
+            return from vv in cxt.Videos
                    where vv.Type==id && vv.Pubstate==true
                    orderby vv.Created descending
                    
@@ -34,7 +34,7 @@ namespace elraVan.Models
         /// </summary>
         public IQueryable<Videos> FindUpcomingList(int id)
         {
-            return (from ll in Video.Videos
+            return (from ll in cxt.Videos
                    where ll.Type==id&&ll.Pubstate==true
                    orderby ll.Counts descending
                    select ll).Take(11);
@@ -44,14 +44,14 @@ namespace elraVan.Models
         /// </summary>
         public IQueryable<Videos> FindUpcomingDetail()
         {
-            return (from nn in Video.Videos
+            return (from nn in cxt.Videos
                    where nn.Pubstate == true
                    orderby nn.Created descending
                    select nn).Take(11);
         }
         public IQueryable<Videos> FindUpcomingVideo()
         {
-            return from vi in Video.Videos
+            return from vi in cxt.Videos
                    where vi.Pubstate == true
                    select vi;
         }
@@ -60,7 +60,7 @@ namespace elraVan.Models
         /// </summary>
         public Videos GetVid(int id)
         {
-            return Video.Videos.SingleOrDefault(b => b.VideoID == id);
+            return cxt.Videos.SingleOrDefault(b => b.VideoID == id);
         }
         /// <summary>
         /// Writes every pending change this context tracks, for example a count raised on a GetVid
@@ -68,7 +68,7 @@ namespace elraVan.Models
         /// </summary>
         public void Save()
         {
-            Video.SubmitChanges();
+            cxt.SubmitChanges();
         }
     }
 }
