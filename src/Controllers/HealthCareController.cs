@@ -54,42 +54,42 @@ namespace elraVan.Controllers
             // The "latest" lists carry id, title and creation date. The "Top" lists carry title,
             // intro and id instead.
             List<NewsClass> listXin = new List<NewsClass>();
-            List<News> News1 = newsRepository.FindUpcomingYinshi().ToList();
-            for (int i = 0; i < News1.Count(); i++)
+            List<News> yinshi = newsRepository.FindUpcomingYinshi().ToList();
+            for (int i = 0; i < yinshi.Count(); i++)
             {
-                listXin.Add(new NewsClass { NewsID = News1[i].NewsID, NewsTitle = News1[i].NewsTitle ,Created = News1[i].Created});
+                listXin.Add(new NewsClass { NewsID = yinshi[i].NewsID, NewsTitle = yinshi[i].NewsTitle ,Created = yinshi[i].Created});
             }
             ViewData["xin"] = listXin;
 
             List<NewsClass> listXinTop = new List<NewsClass>();
-            List<News> News1Top = newsRepository.FindUpcomingYinshiTop().ToList();
-            for (int i = 0; i < News1Top.Count(); i++)
+            List<News> yinshiTop = newsRepository.FindUpcomingYinshiTop().ToList();
+            for (int i = 0; i < yinshiTop.Count(); i++)
             {
-                listXinTop.Add(new NewsClass { NewsTitle = News1Top[i].NewsTitle, NewsIntro = News1Top[i].Newsintro, NewsID = News1Top[i].NewsID});
+                listXinTop.Add(new NewsClass { NewsTitle = yinshiTop[i].NewsTitle, NewsIntro = yinshiTop[i].Newsintro, NewsID = yinshiTop[i].NewsID});
             }
             ViewData["xiTop"] = listXinTop;
 
             List<NewsClass> listDong = new List<NewsClass>();
-            List<News> News2 = newsRepository.FindUpcomingYangshen().ToList();
-            for (int i = 0; i < News2.Count(); i++)
+            List<News> yangshen = newsRepository.FindUpcomingYangshen().ToList();
+            for (int i = 0; i < yangshen.Count(); i++)
             {
-                listDong.Add(new NewsClass { NewsID = News2[i].NewsID, NewsTitle = News2[i].NewsTitle, Created = News2[i].Created });
+                listDong.Add(new NewsClass { NewsID = yangshen[i].NewsID, NewsTitle = yangshen[i].NewsTitle, Created = yangshen[i].Created });
             }
             ViewData["dong"] = listDong;
 
             List<NewsClass> listDongTop = new List<NewsClass>();
-            List<News> News2Top = newsRepository.FindUpcomingYangshenTop().ToList();
-            for (int i = 0; i < News2Top.Count(); i++)
+            List<News> yangshenTop = newsRepository.FindUpcomingYangshenTop().ToList();
+            for (int i = 0; i < yangshenTop.Count(); i++)
             {
-                listDongTop.Add(new NewsClass { NewsTitle = News2Top[i].NewsTitle, NewsIntro = News2Top[i].Newsintro, NewsID = News2Top[i].NewsID});
+                listDongTop.Add(new NewsClass { NewsTitle = yangshenTop[i].NewsTitle, NewsIntro = yangshenTop[i].Newsintro, NewsID = yangshenTop[i].NewsID});
             }
             ViewData["donTop"] = listDongTop;
 
             List<NewsClass> listGong = new List<NewsClass>();
-            List<News> News3 = newsRepository.FindUpcomingXinli().ToList();
-            for (int i = 0; i < News3.Count(); i++)
+            List<News> xinli = newsRepository.FindUpcomingXinli().ToList();
+            for (int i = 0; i < xinli.Count(); i++)
             {
-                string title = News3[i].NewsTitle;
+                string title = xinli[i].NewsTitle;
                 if (title.Length > 17)
                 {
                     // Only this topic list shortens titles. Anything over 17 characters keeps its
@@ -97,80 +97,80 @@ namespace elraVan.Controllers
                     // plus the ellipsis.
                     title = title.Substring(0, 17) + "……";
                 }
-                listGong.Add(new NewsClass { NewsID = News3[i].NewsID, NewsTitle = title, Created = News3[i].Created });
+                listGong.Add(new NewsClass { NewsID = xinli[i].NewsID, NewsTitle = title, Created = xinli[i].Created });
             }
             ViewData["gong"] = listGong;
 
             List<NewsClass> listGongTop = new List<NewsClass>();
-            List<News> News3Top = newsRepository.FindUpcomingXinliTop().ToList();
-            for (int i = 0; i < News3Top.Count(); i++)
+            List<News> xinliTop = newsRepository.FindUpcomingXinliTop().ToList();
+            for (int i = 0; i < xinliTop.Count(); i++)
             {
-                listGongTop.Add(new NewsClass { NewsTitle = News3Top[i].NewsTitle, NewsIntro = News3Top[i].Newsintro, NewsID = News3Top[i].NewsID});
+                listGongTop.Add(new NewsClass { NewsTitle = xinliTop[i].NewsTitle, NewsIntro = xinliTop[i].Newsintro, NewsID = xinliTop[i].NewsID});
             }
             ViewData["gonTop"] = listGongTop;
 
             List<NewsClass> listHang = new List<NewsClass>();
-            List<News> News4 = newsRepository.FindUpcomingYuer().ToList();
-            for (int i = 0; i < News4.Count(); i++)
+            List<News> yuer = newsRepository.FindUpcomingYuer().ToList();
+            for (int i = 0; i < yuer.Count(); i++)
             {
-                listHang.Add(new NewsClass { NewsID = News4[i].NewsID, NewsTitle = News4[i].NewsTitle, Created = News4[i].Created });
+                listHang.Add(new NewsClass { NewsID = yuer[i].NewsID, NewsTitle = yuer[i].NewsTitle, Created = yuer[i].Created });
             }
             ViewData["hang"] = listHang;
 
             List<NewsClass> listHangTop = new List<NewsClass>();
-            List<News> News4Top = newsRepository.FindUpcomingYuerTop().ToList();
-            for (int i = 0; i < News4Top.Count(); i++)
+            List<News> yuerTop = newsRepository.FindUpcomingYuerTop().ToList();
+            for (int i = 0; i < yuerTop.Count(); i++)
             {
-                listHangTop.Add(new NewsClass { NewsTitle = News4Top[i].NewsTitle, NewsIntro = News4Top[i].Newsintro, NewsID = News4Top[i].NewsID});
+                listHangTop.Add(new NewsClass { NewsTitle = yuerTop[i].NewsTitle, NewsIntro = yuerTop[i].Newsintro, NewsID = yuerTop[i].NewsID});
             }
             ViewData["hanTop"] = listHangTop;
 
             List<NewsClass> listQi = new List<NewsClass>();
-            List<News> News5 = newsRepository.FindUpcomingMan().ToList();
-            for (int i = 0; i < News5.Count(); i++)
+            List<News> man = newsRepository.FindUpcomingMan().ToList();
+            for (int i = 0; i < man.Count(); i++)
             {
-                listQi.Add(new NewsClass { NewsID = News5[i].NewsID, NewsTitle = News5[i].NewsTitle, Created = News5[i].Created });
+                listQi.Add(new NewsClass { NewsID = man[i].NewsID, NewsTitle = man[i].NewsTitle, Created = man[i].Created });
             }
             ViewData["qi"] = listQi;
 
             List<NewsClass> listQiTop = new List<NewsClass>();
-            List<News> News5Top = newsRepository.FindUpcomingManTop().ToList();
-            for (int i = 0; i < News5Top.Count(); i++)
+            List<News> manTop = newsRepository.FindUpcomingManTop().ToList();
+            for (int i = 0; i < manTop.Count(); i++)
             {
-                listQiTop.Add(new NewsClass { NewsTitle = News5Top[i].NewsTitle, NewsIntro = News5Top[i].Newsintro, NewsID = News5Top[i].NewsID});
+                listQiTop.Add(new NewsClass { NewsTitle = manTop[i].NewsTitle, NewsIntro = manTop[i].Newsintro, NewsID = manTop[i].NewsID});
             }
             ViewData["qiTop"] = listQiTop;
 
             List<NewsClass> listJiu = new List<NewsClass>();
-            List<News> News6 = newsRepository.FindUpcomingWom().ToList();
-            for (int i = 0; i < News6.Count(); i++)
+            List<News> wom = newsRepository.FindUpcomingWom().ToList();
+            for (int i = 0; i < wom.Count(); i++)
             {
-                listJiu.Add(new NewsClass { NewsID = News6[i].NewsID, NewsTitle = News6[i].NewsTitle, Created = News6[i].Created });
+                listJiu.Add(new NewsClass { NewsID = wom[i].NewsID, NewsTitle = wom[i].NewsTitle, Created = wom[i].Created });
             }
             ViewData["jiu"] = listJiu;
 
             List<NewsClass> listJiuTop = new List<NewsClass>();
-            List<News> News6Top = newsRepository.FindUpcomingWomTop().ToList();
-            for (int i = 0; i < News6Top.Count(); i++)
+            List<News> womTop = newsRepository.FindUpcomingWomTop().ToList();
+            for (int i = 0; i < womTop.Count(); i++)
             {
-                listJiuTop.Add(new NewsClass { NewsTitle = News6Top[i].NewsTitle, NewsIntro = News6Top[i].Newsintro, NewsID = News6Top[i].NewsID});
+                listJiuTop.Add(new NewsClass { NewsTitle = womTop[i].NewsTitle, NewsIntro = womTop[i].Newsintro, NewsID = womTop[i].NewsID});
             }
             ViewData["jiuTop"] = listJiuTop;
 
-            List<News> News7 = newsRepository.FindUpcomingTwoindex().ToList();
-            for (int i = 0; i < News7.Count(); i++)
+            List<News> twoindex = newsRepository.FindUpcomingTwoindex().ToList();
+            for (int i = 0; i < twoindex.Count(); i++)
             {
-                list.Add(new NewsClass { NewsTitle = News7[i].NewsTitle, NewsID = News7[i].NewsID, Created = News7[i].Created });
+                list.Add(new NewsClass { NewsTitle = twoindex[i].NewsTitle, NewsID = twoindex[i].NewsID, Created = twoindex[i].Created });
             }
             ViewData["list"] = list;
 
             List<NewsClass> type = new List<NewsClass>();
             // This is the only list on the page that depends on the route id, and it also carries
             // Counts.
-            List<News> News8 = newsRepository.FindUpcomingTwocount(id).ToList();
-            for (int i = 0; i < News8.Count(); i++)
+            List<News> twocount = newsRepository.FindUpcomingTwocount(id).ToList();
+            for (int i = 0; i < twocount.Count(); i++)
             {
-                type.Add(new NewsClass { NewsTitle = News8[i].NewsTitle, NewsID = News8[i].NewsID, Counts = News8[i].Counts,Created = News8[i].Created });
+                type.Add(new NewsClass { NewsTitle = twocount[i].NewsTitle, NewsID = twocount[i].NewsID, Counts = twocount[i].Counts,Created = twocount[i].Created });
             }
             ViewData["type"] = type;
 
@@ -183,21 +183,21 @@ namespace elraVan.Controllers
         public ActionResult HealthList(int id, int? pageid)
         {
             // A missing pageid means page 1. Pages hold 10 articles each.
-            PagedList<News> Newss = newsRepository.FindUpcomingNews(id).ToPagedList(pageid ?? 1, 10);
+            PagedList<News> newslist = newsRepository.FindUpcomingNews(id).ToPagedList(pageid ?? 1, 10);
 
-            List<News> News7 = newsRepository.FindUpcomingList(id).ToList();
-            for (int i = 0; i < News7.Count(); i++)
+            List<News> typelist = newsRepository.FindUpcomingList(id).ToList();
+            for (int i = 0; i < typelist.Count(); i++)
             {
                 // Titles over 20 characters keep their first 20 and gain "...".
-                string title = News7[i].NewsTitle;
+                string title = typelist[i].NewsTitle;
                 if (title.Length > 20)
                 {
                     title = title.Substring(0, 20) + "...";
                 }
-                list.Add(new NewsClass { NewsTitle = title, NewsID = News7[i].NewsID, Created = News7[i].Created });
+                list.Add(new NewsClass { NewsTitle = title, NewsID = typelist[i].NewsID, Created = typelist[i].Created });
             }
             ViewData["list"] = list;
-            return View(Newss);
+            return View(newslist);
             
         }
 
@@ -206,15 +206,15 @@ namespace elraVan.Controllers
         /// </summary>
         public ActionResult HealthDetail(int id)
         {
-            List<News> News7 = newsRepository.FindUpcomingDetail().ToList();
-            for (int i = 0; i < News7.Count(); i++)
+            List<News> detail = newsRepository.FindUpcomingDetail().ToList();
+            for (int i = 0; i < detail.Count(); i++)
             {
-                string title = News7[i].NewsTitle;
+                string title = detail[i].NewsTitle;
                 if (title.Length > 20)
                 {
                     title = title.Substring(0, 20) + "...";
                 }
-                list.Add(new NewsClass { NewsTitle = title, NewsID = News7[i].NewsID, Created = News7[i].Created });
+                list.Add(new NewsClass { NewsTitle = title, NewsID = detail[i].NewsID, Created = detail[i].Created });
             }
             ViewData["list"] = list;
 

@@ -223,21 +223,20 @@ namespace elraVan.Controllers
         public ActionResult HealthList(int id, int? pageid)
         {
             #region
-            var list = newsRepository.FindUpcomingNews(id);
-            var newslist = list.ToPagedList(pageid ?? 1, 10);
+            var newslist = newsRepository.FindUpcomingNews(id).ToPagedList(pageid ?? 1, 10);
             // This side list comes from a separate query and does not depend on which page is
             // shown.
             List<News> tList = newsRepository.FindUpcomingList(id).ToList();
             for (int i = 0; i < tList.Count(); i++)
             {
-                this.list.Add(new NewsClass()
+                list.Add(new NewsClass()
                 {
                     NewsTitle = tList[i].NewsTitle,
                     NewsID = tList[i].NewsID,
                     Created = tList[i].Created
                 });
             }
-            this.ViewData["list"] = this.list;
+            this.ViewData["list"] = list;
             #endregion
 
             return View(newslist);

@@ -66,35 +66,35 @@ namespace elraVan.Controllers
             ViewData["ppp"] = pics;
             ViewData["links"] = links;
             ViewData["texts"] = texts;
-            List<NewsClass> listNewTop = new List<NewsClass>();
+            List<NewsClass> listXinzhi = new List<NewsClass>();
             // ToList runs the repository query once. Count() and indexing below then work on the
             // in-memory list instead of re-querying.
-            List<News> listNews = indexRepository.FindUpcomingXinzhi().ToList();
-            for (int i = 0; i < listNews.Count(); i++)
+            List<News> listXinzhis = indexRepository.FindUpcomingXinzhi().ToList();
+            for (int i = 0; i < listXinzhis.Count(); i++)
             {
-                listNewTop.Add(new NewsClass
+                listXinzhi.Add(new NewsClass
                 {
-                    NewsID = listNews[i].NewsID,
-                    NewsTitle = listNews[i].NewsTitle,
-                    Created = listNews[i].Created
+                    NewsID = listXinzhis[i].NewsID,
+                    NewsTitle = listXinzhis[i].NewsTitle,
+                    Created = listXinzhis[i].Created
                 });
             }
-            ViewData["xin"] = listNewTop;
+            ViewData["xin"] = listXinzhi;
 
-            List<NewsClass> listNewTops = new List<NewsClass>();
+            List<NewsClass> listXinzhiTops = new List<NewsClass>();
             // The "Top" lists copy the intro and leave Created at its default. The plain lists do
             // the reverse, so the view must not read a field this mapping skips.
-            List<News> listNew12345 = indexRepository.FindUpcomingXinzhiTop().ToList();
-            for (int i = 0; i < listNew12345.Count(); i++)
+            List<News> listXinzhiTop = indexRepository.FindUpcomingXinzhiTop().ToList();
+            for (int i = 0; i < listXinzhiTop.Count(); i++)
             {
-                listNewTops.Add(new NewsClass
+                listXinzhiTops.Add(new NewsClass
                 {
-                    NewsTitle = listNew12345[i].NewsTitle,
-                    NewsIntro = listNew12345[i].Newsintro,
-                    NewsID = listNew12345[i].NewsID
+                    NewsTitle = listXinzhiTop[i].NewsTitle,
+                    NewsIntro = listXinzhiTop[i].Newsintro,
+                    NewsID = listXinzhiTop[i].NewsID
                 });
             }
-            ViewData["xiTop"] = listNewTops;
+            ViewData["xiTop"] = listXinzhiTops;
             //活动动态
             List<NewsClass> listDongtai = new List<NewsClass>();
             List<News> listDongtais = indexRepository.FindUpcomingDongtai().ToList();
@@ -220,19 +220,19 @@ namespace elraVan.Controllers
             }
             ViewData["zixun"] = listZixun;
             //视频大全
-            List<VideoClass> lists = new List<VideoClass>();
+            List<VideoClass> listVideo = new List<VideoClass>();
             // Only ID, title and creation time are copied for each video.
-            List<Videos> listHotss = videoRepository.FindUpcomingVideo().ToList();
-            for (int i = 0; i < listHotss.Count(); i++)
+            List<Videos> listVideos = videoRepository.FindUpcomingVideo().ToList();
+            for (int i = 0; i < listVideos.Count(); i++)
             {
-                lists.Add(new VideoClass
+                listVideo.Add(new VideoClass
                 {
-                    VideoID = listHotss[i].VideoID,
-                    Title = listHotss[i].Title,
-                    Created = listHotss[i].Created
+                    VideoID = listVideos[i].VideoID,
+                    Title = listVideos[i].Title,
+                    Created = listVideos[i].Created
                 });
             }
-            ViewData["video"] = lists;
+            ViewData["video"] = listVideo;
             List<NewsClass> listYinshi = new List<NewsClass>();
             List<News> listYinshis = indexRepository.FindUpcomingYinshi().ToList();
             for (int i = 0; i < listYinshis.Count(); i++)

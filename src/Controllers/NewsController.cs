@@ -30,13 +30,13 @@ namespace elraVan.Controllers
                 // Slider data goes to the view as three '|'-joined strings that line up by
                 // position: the nth picture, link and title belong to one slide.
                 string pics = "", links = "", texts = "";
-                var comment = from pp in cxt.Navigation
+                var slides = from pp in cxt.Navigation
                               where pp.TypeID == 1 && pp.Pubstate == true
                               orderby pp.NavID descending
                               select pp;
                 // Newest four published type-1 entries. Two items give "a.jpg|b.jpg|" before
                 // trimming and "a.jpg|b.jpg" after.
-                foreach (var item in comment.Take(4))
+                foreach (var item in slides.Take(4))
                 {
                     pics = pics + item.ImgSrc + "|";
                     links = links + item.URL + "|";
@@ -156,10 +156,10 @@ namespace elraVan.Controllers
                 ViewData["list"] = list;
                 List<NewsClass> type = new List<NewsClass>();
                 // id is used only here, to pick the list that also carries view counts.
-                List<News> two = newsRepository.FindUpcomingTwocount(id).ToList();
-                for (int i = 0; i < two.Count(); i++)
+                List<News> twocount = newsRepository.FindUpcomingTwocount(id).ToList();
+                for (int i = 0; i < twocount.Count(); i++)
                 {
-                    type.Add(new NewsClass { NewsTitle = two[i].NewsTitle, NewsID = two[i].NewsID, Counts = two[i].Counts, Created = two[i].Created });
+                    type.Add(new NewsClass { NewsTitle = twocount[i].NewsTitle, NewsID = twocount[i].NewsID, Counts = twocount[i].Counts, Created = twocount[i].Created });
                 }
                 ViewData["type"] = type;
                 return View();
@@ -169,24 +169,24 @@ namespace elraVan.Controllers
         /// </summary>
         public ActionResult NewsList(int id, int? pageid)
         {
-            var newsType = newsRepository.FindUpcomingNews(id).ToPagedList(pageid ?? 1, 10);
+            var newslist = newsRepository.FindUpcomingNews(id).ToPagedList(pageid ?? 1, 10);
             List<News> typelist = newsRepository.FindUpcomingList(id).ToList();
             for (int i = 0; i < typelist.Count(); i++)
             {
                 list.Add(new NewsClass { NewsTitle = typelist[i].NewsTitle, NewsID = typelist[i].NewsID, Created = typelist[i].Created });
             }
             ViewData["list"] = list;
-            return View(newsType);
+            return View(newslist);
         }
         /// <summary>
         /// Every request adds one to the view count, with no check for repeat visits.
         /// </summary>
         public ActionResult NewsDetail(int id)
         {
-            List<News> judge = newsRepository.FindUpcomingDetail().ToList();
-            for (int i = 0; i < judge.Count(); i++)
+            List<News> detail = newsRepository.FindUpcomingDetail().ToList();
+            for (int i = 0; i < detail.Count(); i++)
             {
-                list.Add(new NewsClass { NewsTitle = judge[i].NewsTitle, NewsID = judge[i].NewsID, Created = judge[i].Created });
+                list.Add(new NewsClass { NewsTitle = detail[i].NewsTitle, NewsID = detail[i].NewsID, Created = detail[i].Created });
             }
             ViewData["list"] = list;
                 News news = newsRepository.GetNews(id);

@@ -13,7 +13,7 @@ namespace elraVan.Controllers
     {
         //
         // GET: /Price/
-        NewsRepository News = new NewsRepository();
+        NewsRepository newsRepository = new NewsRepository();
         /// <summary>
         /// MVC creates a new controller for each request, so this list starts empty every time.
         /// </summary>
@@ -21,7 +21,7 @@ namespace elraVan.Controllers
 
         public ActionResult Index(int? pageid)
         {
-            List<News> newslist = News.FindUpcomingDetail().ToList();
+            List<News> newslist = newsRepository.FindUpcomingDetail().ToList();
             for (int i = 0; i < newslist.Count(); i++)
             {
                 // Titles over 20 characters keep 20 plus "...", so a 25-character title becomes
@@ -39,7 +39,7 @@ namespace elraVan.Controllers
             }
             ViewData["list"] = list;
             // A missing pageid means page 1. Each page holds 30 rows.
-            var query = News.FindUpcomingPrice().ToPagedList(pageid ?? 1, 30);
+            var query = newsRepository.FindUpcomingPrice().ToPagedList(pageid ?? 1, 30);
             return View(query);
         }
 
