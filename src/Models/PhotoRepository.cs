@@ -6,13 +6,13 @@ namespace elraVan.Models
 {
     public class PhotoRepository
     {
-        fenrerenDataDataContext Photo = new fenrerenDataDataContext();
+        fenrerenDataDataContext cxt = new fenrerenDataDataContext();
         /// <summary>
         /// The 10 newest published photos that are not headlines.
         /// </summary>
         public IQueryable<Photos> FindUpcomingPhotos()
         {
-            return (from pp in Photo.Photos
+            return (from pp in cxt.Photos
                    where pp.Pubstate == true && pp.Indexbool == false
                    orderby pp.Created descending
                    select pp).Take(10);
@@ -22,7 +22,7 @@ namespace elraVan.Models
         /// </summary>
         public IQueryable<Photos> FindUpcomingPhotosTop()
         {
-            return (from pt in Photo.Photos
+            return (from pt in cxt.Photos
                    where pt.Pubstate == true && pt.Indexbool == true
                    orderby pt.Created descending
                    select pt).Take(1);
